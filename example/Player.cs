@@ -1,5 +1,4 @@
-// Plays the Unity player: lays out the menu, sends Start, then a frame per argument.
-using System.Drawing;
+// Plays the Unity player.
 using UnityEngine;
 
 var menu = new mainMenu { cam = new(), playMaterial = new(), playTex = new() { name = "play" }, loading = new() { name = "loading" } };

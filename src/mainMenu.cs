@@ -47,10 +47,12 @@ void control (Vector3 a)
                 playMaterial.mainTexture = loading;
                 Application.LoadLevel("GamePlay");
 
+                StopAllCoroutines();
                 StartCoroutine(ReklamiGoster());
             }
             else if(hitedname.Contains("more"))
             {
+                StopAllCoroutines();
                 StartCoroutine(ReklamiGoster());
                 Application.OpenURL("https://play.google.com/store/apps/developer?id=Garsarix&hl=tr");
             }
@@ -65,6 +67,7 @@ void control (Vector3 a)
     IEnumerator ReklamiGoster()
     {
         // Polls once per frame until the current ad has loaded, then shows it.
+        if (!reklamObjesi.IsLoaded()) YeniReklamAl(null, null);
         while (!reklamObjesi.IsLoaded())
         {
             yield return null;

@@ -43,7 +43,7 @@ public class MonoBehaviour
 {
     List<IEnumerator> coroutines = new();
     public void StartCoroutine(IEnumerator routine) { if (routine.MoveNext()) coroutines.Add(routine); }
-    // A frame: the method, then a step of each earlier coroutine.
+    public void StopAllCoroutines() => coroutines.Clear();
     public void SendMessage(string methodName)
     {
         var kept = coroutines.ToArray();
