@@ -88,9 +88,6 @@ void control (Vector3 a)
         reklamObjesi = new GoogleMobileAds.Api.InterstitialAd("YOUR_INTERSTITIAL_AD_UNIT_ID");
         reklamObjesi.AdClosed += YeniReklamAl;
 
-        GoogleMobileAds.Api.AdRequest istek;
-        istek = new GoogleMobileAds.Api.AdRequest.Builder().Build();
-
-        reklamObjesi.LoadAd(istek);
+        reklamObjesi.LoadAd(new GoogleMobileAds.Api.AdRequest.Builder().Build());
     }
 }
