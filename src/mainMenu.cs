@@ -31,9 +31,9 @@ public class mainMenu : MonoBehaviour
         }
     }
 
-void control (Vector3 a)
+void control (Vector3 position)
     {
-        Ray ray=cam.ScreenPointToRay(a);
+        Ray ray=cam.ScreenPointToRay(position);
 
         if (Physics.Raycast(ray, out hit, 5000f))
         {
