@@ -48,6 +48,6 @@ public class MonoBehaviour
     {
         var kept = coroutines.ToArray();
         GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
-        foreach (var routine in kept) if (!routine.MoveNext()) coroutines.Remove(routine);
+        foreach (var routine in kept) if (coroutines.Contains(routine) && !routine.MoveNext()) coroutines.Remove(routine);
     }
 }
